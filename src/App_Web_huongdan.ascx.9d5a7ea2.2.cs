@@ -1,0 +1,10 @@
+namespace BingMapProjectDemo {
+    /// <summary>
+    /// User control placed on the default page as tabhuongdan; it has no load logic.
+    /// </summary>
+    public class huongdan : System.Web.UI.UserControl {
+        protected void Page_Load(object sender, System.EventArgs e) {
+        }
+    }
+}
+#pragma warning restore 1591
