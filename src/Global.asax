@@ -1,0 +1,1 @@
+<%@ Application Inherits="BingMapProjectDemo.Global" Language="C#" %>

@@ -1,0 +1,2 @@
+<%@ Control Language="C#" Inherits="BingMapProjectDemo.didong" %>
+<h2>Di động</h2>
