@@ -11,7 +11,7 @@ using System.Web.Security;
 namespace BingMapProjectDemo {
     public class FileMembershipProvider : MembershipProvider {
         private static readonly object sync = new object();
-        private int minPasswordLength = 6;
+        private int minPasswordLength;
 
         public override void Initialize(string name, System.Collections.Specialized.NameValueCollection config) {
             minPasswordLength = int.Parse(config["minRequiredPasswordLength"] ?? "6");
