@@ -7,4 +7,3 @@ namespace BingMapProjectDemo {
         }
     }
 }
-#pragma warning restore 1591

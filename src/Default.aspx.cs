@@ -137,4 +137,3 @@ namespace BingMapProjectDemo {
         }
     }
 }
-#pragma warning restore 1591

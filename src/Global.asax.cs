@@ -30,4 +30,3 @@ namespace BingMapProjectDemo {
         }
     }
 }
-#pragma warning restore 1591

@@ -9,4 +9,3 @@ namespace BingMapProjectDemo {
         }
     }
 }
-#pragma warning restore 1591

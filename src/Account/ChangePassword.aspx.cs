@@ -9,4 +9,3 @@ namespace BingMapProjectDemo.Account {
         }
     }
 }
-#pragma warning restore 1591

@@ -7,4 +7,3 @@ namespace BingMapProjectDemo.Account {
         }
     }
 }
-#pragma warning restore 1591

@@ -10,4 +10,3 @@ namespace BingMapProjectDemo.Account {
         }
     }
 }
-#pragma warning restore 1591

@@ -52,4 +52,3 @@ namespace BingMapProjectDemo.Account {
         }
     }
 }
-#pragma warning restore 1591
