@@ -63,7 +63,7 @@ namespace BingMapProjectDemo {
         protected void Page_Load(object sender, System.EventArgs e) {
             // Only the first request selects the address tab. Postbacks keep each panel's Visible
             // flag from view state, so the chosen tab survives them.
-            if ((this.IsPostBack == false)) {
+            if (!this.IsPostBack) {
                 this.TimDuong();
             }
         }
@@ -73,7 +73,7 @@ namespace BingMapProjectDemo {
         /// here mirrors one in TimTuyen, so keep the two in step.
         /// </summary>
         public void TimDuong() {
-            BingMapProjectDemo._Default.strMenuTabSearch = "td";
+            strMenuTabSearch = "td";
             this.pn_tabmenutd.Visible = false;
             this.pn_tabmenutd_hover.Visible = true;
             this.td_hover.Visible = true;
@@ -91,7 +91,7 @@ namespace BingMapProjectDemo {
         /// Route-search counterpart of TimDuong, inverting the panels it sets.
         /// </summary>
         public void TimTuyen() {
-            BingMapProjectDemo._Default.strMenuTabSearch = "tt";
+            strMenuTabSearch = "tt";
             this.pn_tabmenutd.Visible = true;
             this.pn_tabmenutd_hover.Visible = false;
             this.pn_tabmenutt.Visible = false;
@@ -117,22 +117,22 @@ namespace BingMapProjectDemo {
         /// other panels as they are.
         /// </summary>
         protected void duongdi_Click(object sender, System.EventArgs e) {
-            BingMapProjectDemo._Default.strLeftMenuSearch = "duongdi";
+            strLeftMenuSearch = "duongdi";
             this.pnLeftMenu2.Visible = false;
         }
         
         protected void lienhe_Click(object sender, System.EventArgs e) {
-            BingMapProjectDemo._Default.strLeftMenuSearch = "lienhe";
+            strLeftMenuSearch = "lienhe";
             this.pnLeftMenu2.Visible = false;
         }
         
         protected void didong_Click(object sender, System.EventArgs e) {
-            BingMapProjectDemo._Default.strLeftMenuSearch = "didong";
+            strLeftMenuSearch = "didong";
             this.pnLeftMenu2.Visible = false;
         }
         
         protected void huongdan_Click(object sender, System.EventArgs e) {
-            BingMapProjectDemo._Default.strLeftMenuSearch = "huongdan";
+            strLeftMenuSearch = "huongdan";
             this.pnLeftMenu2.Visible = false;
         }
     }
