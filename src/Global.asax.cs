@@ -25,7 +25,8 @@ namespace BingMapProjectDemo {
         
         void Session_End(object sender, System.EventArgs e) {
             // 工作階段結束時執行的程式碼。 
-            // 注意: 只有在 Web.config 檔將 sessionstate 模式設定為 InProc 時，        // 才會引發 Session_End 事件。如果將工作階段模式設定為 StateServer 
+            // 注意: 只有在 Web.config 檔將 sessionstate 模式設定為 InProc 時，
+            // 才會引發 Session_End 事件。如果將工作階段模式設定為 StateServer 
             // 或 SQLServer，則不會引發該事件。        
         }
     }
